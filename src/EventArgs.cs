@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 namespace RdsManager
 {
-    public delegate byte[] GetByteListHandeler(List<String> arg);
-
     public class RdsMessage
     {
         public String Name { get; private set; }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
-using RdsManager.Settings;
+using static RdsManager.Settings;
 using System.Net;
 
 namespace RdsManager
