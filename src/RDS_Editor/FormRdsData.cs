@@ -244,6 +244,7 @@ namespace RdsManager
                 List<byte> list = new List<byte>();
                 foreach (DataGridViewRow row in dataGridViewGroups.Rows)
                 {
+                    if (row.IsNewRow) continue;
                     try
                     {
                         list.Add((byte)(ColumnGroup.Items.IndexOf(row.Cells[ColumnGroup.Name].Value) & 0xFF));
