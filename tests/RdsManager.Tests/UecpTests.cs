@@ -17,9 +17,9 @@ namespace RdsManager.Tests
             return uecp;
         }
 
-        string LastMsg()
+        StringEventArgs Last()
         {
-            lock (events) return events[events.Count - 1].Msg;
+            lock (events) return events[events.Count - 1];
         }
 
         [Fact]
@@ -60,7 +60,7 @@ namespace RdsManager.Tests
             {
                 UECP uecp = Open(peer);
                 Assert.False(uecp.ParseCmdStr(cmd));
-                Assert.Equal("cmd error: \r\n\t" + why, LastMsg());
+                Assert.Equal("cmd error: \r\n\t" + why, Last().Msg);
                 Assert.Null(peer.Receive(200));
                 uecp.Close();
             }
@@ -72,7 +72,7 @@ namespace RdsManager.Tests
             UECP uecp = new UECP(IPAddress.Loopback, 9);
             uecp.DataTransfer += (s, e) => events.Add(e);
             Assert.False(uecp.ParseCmdStr("01 00 00 C2 01"));
-            Assert.Equal("Connection closed.", LastMsg());
+            Assert.Equal("Connection closed.", Last().Msg);
         }
 
         [Theory]
@@ -88,9 +88,9 @@ namespace RdsManager.Tests
                 peer.Receive();
 
                 peer.Reply(reply);
-                Assert.True(Ui.Until(() => events.Exists(e => e.Msg != null && e.Msg.StartsWith("<- "))));
-                Assert.EndsWith(text, LastMsg());
-                Assert.Equal("Message received", events[events.Count - 1].Status);
+                Assert.True(Ui.Until(() => Last().Msg.StartsWith("<- ")));
+                Assert.EndsWith(text, Last().Msg);
+                Assert.Equal("Message received", Last().Status);
                 uecp.Close();
             }
         }
