@@ -62,10 +62,5 @@ namespace RdsManager.Tests
                 File.Delete(file);
             }
         }
-
-        static string Strip(string frame)
-        {
-            return frame.Substring(0, frame.Length - 6);
-        }
     }
 }

@@ -1,9 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,7 +26,7 @@ namespace RdsManager.Tests
 
                 List<string> frames = new List<string>();
                 for (string frame; (frame = peer.Receive(300)) != null; )
-                    frames.Add(frame.Substring(0, frame.Length - 6));
+                    frames.Add(Strip(frame));
                 Assert.Equal(new[]
                 {
                     "00 C2 00 05 01 01 00 C2 01",          // PI

@@ -98,6 +98,12 @@ namespace RdsManager.Tests
             return BitConverter.ToString(bytes).Replace("-", " ");
         }
 
+        // A frame in hex without its CRC.
+        public static string Strip(string frame)
+        {
+            return frame.Substring(0, frame.Length - 6);
+        }
+
         public static bool Until(Func<bool> done, int ms = 3000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
