@@ -1718,7 +1718,7 @@ namespace RdsManager
             {
                 int index = message.FindIndex(b => b == 0xFE);
                 if (index > 0)
-                    message.RemoveRange(0, index + 1);
+                    message.RemoveRange(0, index);
                 if (message.Count > 8 && message[message.Count - 1] == 0xFF)
                 {
                     message.RemoveAt(0); // remove 0xFE

@@ -23,19 +23,22 @@ namespace RdsManager.Tests
         }
 
         [Fact]
-        public void RemoveDropsTheRowOnlyWhenConfirmed()
+        public void RemoveDropsTheSelectedRowOnlyWhenConfirmed()
         {
+            Settings.RDS one = Settings.RDS.DefaultRdsSettings(), two = Settings.RDS.DefaultRdsSettings();
+            one.Name = "ONE";
+            two.Name = "TWO";
+            Save(new Settings.Serial(), one, two);
             EncoderList main = Start();
-            Item(main, "addToolStripMenuItem").PerformClick();
             DataGridView grid = Find<DataGridView>(main, "dataGridView1");
 
             WhenOpen("MessageBoxForm", box => Answer(box, "Cancel"));
             Item(main, "removeToolStripMenuItem").PerformClick();
-            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(2, grid.Rows.Count);
 
             WhenOpen("MessageBoxForm", box => Answer(box, "OK"));
             Item(main, "removeToolStripMenuItem").PerformClick();
-            Assert.Equal(0, grid.Rows.Count);
+            Assert.Equal("TWO", Cells(grid.Rows.Cast<DataGridViewRow>().Single())[0]);
             Assert.False(Find<SplitContainer>(main, "splitContainer1").Panel2.Enabled);
         }
 

@@ -453,6 +453,7 @@ namespace RdsManager
 
 					rdsList.RemoveAt(indx);
 					dataGridView1.ClearSelection();
+					dataGridView1.CurrentCell = null;
 					dataGridView1.Rows.RemoveAt(indx);
 
 					textBoxSplitDinPs.Clear();
