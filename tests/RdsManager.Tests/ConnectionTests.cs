@@ -6,11 +6,6 @@ namespace RdsManager.Tests
 {
     public class ConnectionTests : Ui
     {
-        static string Status(EncoderList main, string label)
-        {
-            return Find<StatusStrip>(main, "statusStrip1").Items[label].Text;
-        }
-
         static FormConsole OpenConsole(EncoderList main)
         {
             Item(main, "consoleToolStripMenuItem").PerformClick();

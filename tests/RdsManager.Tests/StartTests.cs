@@ -13,7 +13,7 @@ namespace RdsManager.Tests
             Assert.Matches(@"^RDS Manager v\d+\.\d+\.\d+\.\d+$", main.Text);
             Assert.Equal(0, Find<DataGridView>(main, "dataGridView1").Rows.Count);
             Assert.True(Find<TextBox>(main, "textBoxDinPs").Visible);
-            Assert.Equal("No connection", Find<StatusStrip>(main, "statusStrip1").Items["toolStripStatusLabel1"].Text);
+            Assert.Equal("No connection", Status(main, "toolStripStatusLabel1"));
         }
 
         [Fact]
@@ -36,7 +36,7 @@ namespace RdsManager.Tests
                 EncoderList again = Start();
                 DataGridViewRow row = Find<DataGridView>(again, "dataGridView1").Rows[0];
                 Assert.Equal("RDS", row.Cells[0].Value);
-                Assert.Equal("127.0.0.1:" + peer.Port, Find<StatusStrip>(again, "statusStrip1").Items["toolStripStatusLabelConn"].Text);
+                Assert.Equal("127.0.0.1:" + peer.Port, Status(again, "toolStripStatusLabelConn"));
             }
         }
     }

@@ -58,6 +58,11 @@ namespace RdsManager.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        public static string Status(EncoderList main, string label)
+        {
+            return Find<StatusStrip>(main, "statusStrip1").Items[label].Text;
+        }
+
         public static ToolStripItem Item(Form form, string name)
         {
             ToolStripItem[] items = Find<ToolStrip>(form, "toolStrip1").Items.Cast<ToolStripItem>().ToArray();
