@@ -335,10 +335,10 @@ namespace RdsManager
                 ushort pin = (ushort)((bytes[2] << 8) | bytes[3]);
                 if (full)
                 {
-                    str += String.Format("Programme-item number (PIN),  \r\n\tday - {0:D}, \r\n\thour - {1:D}, \r\n\tminute - {2:D},", pin >> 10, (pin >> 5) & 0x1F, pin & 0x3F);
+                    str += String.Format("Programme-item number (PIN),  \r\n\tday - {0:D}, \r\n\thour - {1:D}, \r\n\tminute - {2:D},", pin >> 11, (pin >> 6) & 0x1F, pin & 0x3F);
                 }
                 else
-                    str += String.Format("PIN - {0:G} {1:D2}:{2:D2}", (pin >> 10).ToString(), (pin >> 5) & 0x1F, pin & 0x3F);
+                    str += String.Format("PIN - {0:G} {1:D2}:{2:D2}", (pin >> 11).ToString(), (pin >> 6) & 0x1F, pin & 0x3F);
             }
             catch
             {
@@ -1620,11 +1620,11 @@ namespace RdsManager
         public static byte[] GetDateTimeBytes()
         {
             DateTime dt = DateTime.UtcNow;
-            DateTime localTime = DateTime.Now;
+            DateTime localTime = dt.ToLocalTime();
             byte offset = 0;
-            if (dt.Hour - localTime.Hour < 0)
+            if (localTime < dt)
                 offset |= 0x20;
-            offset |= (byte)((Math.Abs(dt.Hour - localTime.Hour) & 0x1F) * 2);
+            offset |= (byte)((int)Math.Abs((localTime - dt).TotalHours * 2) & 0x1F);
             return GetDateTimeBytes(localTime, offset);
         }
         public static byte[] GetDateTimeBytes(DateTime dt, byte offset)

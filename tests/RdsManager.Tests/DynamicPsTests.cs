@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +40,7 @@ namespace RdsManager.Tests
         public void WatchedFileIsShownAndSentWhenItChanges()
         {
             string file = Path.GetTempFileName();
+            string other = Path.GetTempFileName();
             try
             {
                 File.WriteAllText(file, "FIRST\n");
@@ -55,11 +59,28 @@ namespace RdsManager.Tests
                     File.WriteAllText(file, "SECOND\n");
                     Assert.True(Until(() => text.Text == "SECOND", 10000));
                     Assert.Equal("00 00 01 11 2D 0F 4F 41 70 01 00 09 05 53 45 43 4F 4E 44 20 20", Strip(peer.Receive()));
+
+                    // Another file replaces the watched one: the old file no longer feeds the encoder.
+                    File.WriteAllText(other, "OTHER\n");
+                    WhenOpen("DialogForm", d =>
+                    {
+                        d.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = other;
+                        Answer(d, "Open");
+                    });
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<TextBox>(main, "textBoxPath"), new object[] { EventArgs.Empty });
+                    Assert.Equal("OTHER", text.Text);
+                    Assert.Equal("00 00 02 11 2D 0F 4F 41 70 01 00 09 05 4F 54 48 45 52 20 20 20", Strip(peer.Receive()));
+                    Assert.Equal("00 00 03 11 2D 0F 4F 41 70 01 00 09 05 4F 54 48 45 52 20 20 20", Strip(peer.Receive()));
+
+                    File.WriteAllText(file, "THIRD\n");
+                    Assert.False(Until(() => text.Text == "THIRD", 3000));
+                    Assert.Null(peer.Receive(300));
                 }
             }
             finally
             {
                 File.Delete(file);
+                File.Delete(other);
             }
         }
     }

@@ -13,6 +13,7 @@ namespace RdsManager.Tests
         [InlineData("NEWS", 5, false, new[] { "NEWS    " })]
         [InlineData("ABCDEFGHIJKLMNOP", 3, false, new[] { "ABCDEFGH", "DEFGHIJK", "GHIJKLMN", "IJKLMNOP" })]
         [InlineData("NEWS AT TEN O'CLOCK", 5, true, new[] { "NEWS AT ", "TEN     ", "O'CLOCK " })]
+        [InlineData("ABCDEFGHI", 0, false, new[] { "ABCDEFGH", "BCDEFGHI" })]
         public void DynamicPsTextIsSplitIntoEightCharacterStrings(string text, int shift, bool bySpace, string[] split)
         {
             Settings.RDS.DPS dps = new Settings.RDS.DPS { ShiftChars = shift, Split = bySpace, Data = text };

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using Xunit;
@@ -78,6 +79,7 @@ namespace RdsManager.Tests
         [Theory]
         [InlineData("00 00 07 03 18 01 07 00 00", "18 - Message acknowledgment \r\n\tCRC error has occurred, \r\n\t sqc 07")]
         [InlineData("00 00 07 03 18 20 07 00 00", "18 - Message acknowledgment \r\n\tUndefined, \r\n\t sqc 07")]
+        [InlineData("00 00 07 05 06 01 00 7B 9E 00 00", "06 - Programme-item number (PIN),  \r\n\tday - 15, \r\n\thour - 14, \r\n\tminute - 30,")]
         [InlineData("00 00 07 02 99 01 00 00", "99 - Undefined message code! \r\n\tData: 01")]
         public void RepliesAreDecoded(string reply, string text)
         {
@@ -92,6 +94,28 @@ namespace RdsManager.Tests
                 Assert.EndsWith(text, Last().Msg);
                 Assert.Equal("Message received", Last().Status);
                 uecp.Close();
+            }
+        }
+
+        // The clock's local time offset: half hours, with 0x20 for a zone west of UTC.
+        [Theory]
+        [InlineData("Asia/Kolkata", 0x0B)]
+        [InlineData("Pacific/Honolulu", 0x34)]
+        public void ClockCarriesTheLocalTimeAndItsOffset(string zone, byte offset)
+        {
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                byte[] clock = UECP.GetDateTimeBytes();
+                Assert.Equal(offset, clock[7]);
+                Assert.Equal(DateTime.Now.Hour, clock[3]);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
             }
         }
     }

@@ -588,6 +588,7 @@ namespace RdsManager
 		{
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
+				RemoveRdsFromFswList(currRds);
 				currRds.DinPS[1].Path = openFileDialog1.FileName;
 				AddRdsToFswListOrCreateFsw(this.currRds);
 				this.SetSelectedMemType();

@@ -339,6 +339,7 @@ namespace RdsManager
                 private static System.Collections.Generic.List<string> SplitStringToSubs(string s, int shift)
                 {
                     System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+                    shift = Math.Max(shift, 1);
 
                     while (s.Length >= 8 + shift)
                     {
