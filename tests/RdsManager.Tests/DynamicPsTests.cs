@@ -1,7 +1,5 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,7 +65,7 @@ namespace RdsManager.Tests
                         d.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = other;
                         Answer(d, "Open");
                     });
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<TextBox>(main, "textBoxPath"), new object[] { EventArgs.Empty });
+                    Find<Button>(main, "buttonSelectFile").PerformClick();
                     Assert.Equal("OTHER", text.Text);
                     Assert.Equal("00 00 02 11 2D 0F 4F 41 70 01 00 09 05 4F 54 48 45 52 20 20 20", Strip(peer.Receive()));
                     Assert.Equal("00 00 03 11 2D 0F 4F 41 70 01 00 09 05 4F 54 48 45 52 20 20 20", Strip(peer.Receive()));
