@@ -473,25 +473,25 @@ namespace RdsManager
 			RDS_FSW fsw = (RDS_FSW)sender;
 			try
 			{
-				string test;
+				string line;
 				using (FileStream fs = File.Open(e.FullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				{
 					using (StreamReader sr = new StreamReader(fs))
 					{
-						test = sr.ReadLine();
+						line = sr.ReadLine();
 						sr.Close();
 					}
 					fs.Close();
 				}
 
-				if (test == null)
-					test = "";
+				if (line == null)
+					line = "";
 
-				fsw.Data = test;
+				fsw.Data = line;
 
 				if (fsw.RdsList != null)
 					if (fsw.RdsList.Count > 0)
-						this.SetTextBoxDinPs(fsw.RdsList, test, 1);
+						this.SetTextBoxDinPs(fsw.RdsList, line, 1);
 			}
 			catch (Exception)
 			{ }
@@ -759,12 +759,12 @@ namespace RdsManager
 			textBoxPath.Enabled = (currSel == 1);
 		}
 
-		delegate void CMP_S(List<Settings.RDS> rdsList, string s, int memType);
+		delegate void SetTextBoxDinPsCall(List<Settings.RDS> rdsList, string s, int memType);
 		private void SetTextBoxDinPs(List<Settings.RDS> rdsList, string s, int memType)
 		{
 			if (textBoxDinPs.InvokeRequired)
 			{
-				textBoxDinPs.Invoke(new CMP_S(SetTextBoxDinPs), new object[] { rdsList, s, memType });
+				textBoxDinPs.Invoke(new SetTextBoxDinPsCall(SetTextBoxDinPs), new object[] { rdsList, s, memType });
 			}
 			else
 			{
@@ -832,9 +832,9 @@ namespace RdsManager
 
 		private void toolStripLabelLogo_Click(object sender, EventArgs e)
 		{
-			About setAndTest = new About();
-			setAndTest.ShowInTaskbar = false;
-			setAndTest.ShowDialog();
+			About about = new About();
+			about.ShowInTaskbar = false;
+			about.ShowDialog();
 		}
 		
 		private void notifyIconMain_MouseClick(object sender, MouseEventArgs e)

@@ -11,12 +11,12 @@ namespace RdsManager
     public partial class FormRdsData : Form
     {
         readonly RdsMessage[] aRdsMsg;
-        private UECP uio = null;
+        private UECP uecpConn = null;
         public Settings.RDS rdsConf;
 
         public FormRdsData(UECP connection, Settings.RDS rdsConf)
         {            
-            uio = connection;
+            uecpConn = connection;
             this.rdsConf = rdsConf;
             int idx = 0;
             aRdsMsg = new RdsMessage[]
@@ -621,17 +621,17 @@ namespace RdsManager
 
         List<byte>[] GS_Bytes()
         {
-            byte[] af = GroupArrayFromGrid();
+            byte[] groups = GroupArrayFromGrid();
             List<byte> list = new List<byte>();
 
             // Group sequence
             list.Add(0x16); //Identificator
             list.Add(0x01); // Length
 
-            if (af != null)
+            if (groups != null)
             {
-                list.Add((byte)(af.Length & 0xFF)); // points to sequence of group types
-                list.AddRange(af);
+                list.Add((byte)(groups.Length & 0xFF)); // points to sequence of group types
+                list.AddRange(groups);
             }
             else
             {
@@ -661,7 +661,7 @@ namespace RdsManager
 
         void SendSelected()
         {
-            if (uio != null)
+            if (uecpConn != null)
             {
                 foreach (RdsMessage msg in aRdsMsg)
                 {
@@ -676,14 +676,14 @@ namespace RdsManager
                                 {
                                     foreach (List<byte> message in lapMSG)
                                     {
-                                        uio.SendBytes(message, 0, 0);
+                                        uecpConn.SendBytes(message, 0, 0);
                                     }
                                 }                                
                             }
                             else
                                 foreach (List<byte> message in lapMSG)
                                 {
-                                    uio.SendBytes(message, (int)objSite.Value, (int)objEncoder.Value);
+                                    uecpConn.SendBytes(message, (int)objSite.Value, (int)objEncoder.Value);
                                 }
                         }
                     }

@@ -150,41 +150,41 @@ namespace RdsManager
 
             public static RDS DefaultRdsSettings()
             {
-                RDS RDS = new RDS();
-                RDS.Name = "RDS";
-                RDS.Cmd = 0x3941;
-                RDS.Country = 34;
-                RDS.CovArea = 2;
-                RDS.ProgRef = 1;
-                RDS.ECC = true;
-                RDS.DefaultPS = "  RDS   ";
-                RDS.PIN_Day = 1;
-                RDS.PIN_Hour = 0;
-                RDS.PIN_Min = 0;
-                RDS.Stereo = true;
-                RDS.ArtHead = false;
-                RDS.Compressed = false;
-                RDS.DynPTY = false;
-                RDS.TA = false;
-                RDS.TP = false;
-                RDS.PTY = 10;
-                RDS.PTYN = "";
-                RDS.SysCT = true;
-                RDS.CT_Off = true;
-                RDS.Music = true;
-                RDS.Phase = 90;
-                RDS.Level = 0.7M;
-                RDS.RDS_On = true;
-                RDS.SiteCtr = 0;
-                RDS.Site = 0;
-                RDS.EncCtr = 0;
-                RDS.Enc = 0;
-                RDS.Groups = new byte[] { 0x01, 0x01, 0x01, 0x01, 0x02, 0x14 };
+                RDS rds = new RDS();
+                rds.Name = "RDS";
+                rds.Cmd = 0x3941;
+                rds.Country = 34;
+                rds.CovArea = 2;
+                rds.ProgRef = 1;
+                rds.ECC = true;
+                rds.DefaultPS = "  RDS   ";
+                rds.PIN_Day = 1;
+                rds.PIN_Hour = 0;
+                rds.PIN_Min = 0;
+                rds.Stereo = true;
+                rds.ArtHead = false;
+                rds.Compressed = false;
+                rds.DynPTY = false;
+                rds.TA = false;
+                rds.TP = false;
+                rds.PTY = 10;
+                rds.PTYN = "";
+                rds.SysCT = true;
+                rds.CT_Off = true;
+                rds.Music = true;
+                rds.Phase = 90;
+                rds.Level = 0.7M;
+                rds.RDS_On = true;
+                rds.SiteCtr = 0;
+                rds.Site = 0;
+                rds.EncCtr = 0;
+                rds.Enc = 0;
+                rds.Groups = new byte[] { 0x01, 0x01, 0x01, 0x01, 0x02, 0x14 };
 
-                RDS.MemType = 0x01;
-                RDS.DinPS = new DPS[] { new DPS(), new DPS(), new DPS() };
+                rds.MemType = 0x01;
+                rds.DinPS = new DPS[] { new DPS(), new DPS(), new DPS() };
 
-                return RDS;
+                return rds;
             }
 
             public class RT

@@ -262,17 +262,17 @@ namespace RdsManager
             try
             {
                 byte cc = (byte)(bytes[2] >> 4);
-                byte ref_n = (byte)(bytes[2] & 0x0F);
+                byte area = (byte)(bytes[2] & 0x0F);
                 if (full)
                 {
                     str += "Programme identification (PI), \r\n\tCountry group - " + String.Format("{0:G}", countryCodeToString[cc]) + ", \r\n\t" + "coverage - ";
-                    switch (ref_n)
+                    switch (area)
                     {
                         case 0x00: str += "Local"; break;
                         case 0x01: str += "International"; break;
                         case 0x02: str += "National"; break;
                         case 0x03: str += "Supra-regional"; break;
-                        default: str += "Regional " + (ref_n - 0x03).ToString(); break;
+                        default: str += "Regional " + (area - 0x03).ToString(); break;
                     }
                     str += ", \r\n\tProgramme reference number ";
                     if (bytes[3] == 0x00)
