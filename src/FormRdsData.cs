@@ -49,17 +49,14 @@ namespace RdsManager
             objName.Text = rdsConf.Name;
             Text = "Settings - " + rdsConf.Name;
 
-            ulong eepCmd;
-
             for(int x=0; x<aRdsMsg.Length; x++)
             {
                 objMsgArray.Items.Add(aRdsMsg[x]);
             }
 
-            eepCmd = rdsConf.Cmd;
             for (int x = 0; x < objMsgArray.Items.Count; x++)
             {
-                if (((ulong)rdsConf.Cmd & ((ulong)1 << x)) != 0)
+                if ((rdsConf.Cmd & (1UL << x)) != 0)
                 { 
                     objMsgArray.SetItemChecked(x, true);
                     aRdsMsg[x].Checked = true;
@@ -111,8 +108,8 @@ namespace RdsManager
                 decimal afVal;
                 foreach (byte af in rdsConf.AF)
                 {
-                    afVal = ((decimal)af) / 10 + (decimal)87.5;
-                    if(afVal >= (decimal)87.6 && afVal <= (decimal)107.9)
+                    afVal = ((decimal)af) / 10 + 87.5M;
+                    if(afVal >= 87.6M && afVal <= 107.9M)
                     dataGridViewAF.Rows.Add("AF" + dataGridViewAF.Rows.Count, afVal.ToString("F1"));
                 }
             }
@@ -142,7 +139,7 @@ namespace RdsManager
             ulong c = 0;
             for(int x=0; x<aRdsMsg.Length; x++)
             {
-                if (aRdsMsg[x].Checked) c |= ((ulong)1 << x);
+                if (aRdsMsg[x].Checked) c |= (1UL << x);
             }
             rdsConf.Cmd = c;
 
@@ -227,7 +224,7 @@ namespace RdsManager
                     try
                     {
                         afVal = decimal.Parse((string)row.Cells[ColumnAFval.Name].Value);
-                        list.Add((byte)((int)((afVal - (decimal)87.5) * 10) & 0xFF));
+                        list.Add((byte)((int)((afVal - 87.5M) * 10) & 0xFF));
                     }
                     catch { }
                 }
@@ -707,8 +704,7 @@ namespace RdsManager
             RdsMessage msg = (RdsMessage)objMsgArray.SelectedItem;
             try
             {
-                Boolean b = objMsgArray.GetItemChecked(msg.Index);
-                msg.Checked = b;
+                msg.Checked = objMsgArray.GetItemChecked(msg.Index);
             }
             catch { }
             objMsgArray.ClearSelected();
@@ -799,7 +795,7 @@ namespace RdsManager
 
             if (e.ColumnIndex == ColumnAFval.Index)
             {
-                if (!decimal.TryParse(e.FormattedValue.ToString(), out decimal num) || num < (decimal)87.6 || num > (decimal)107.9)
+                if (!decimal.TryParse(e.FormattedValue.ToString(), out decimal num) || num < 87.6M || num > 107.9M)
                 {
                     e.Cancel = true;
                     dataGridViewAF.Rows[e.RowIndex].ErrorText = "min 87.6 - max 107.9 MHz!";
@@ -919,7 +915,7 @@ namespace RdsManager
                     if (!found) throw new Exception();
                 }
                 objCoverage.SelectedIndex = (pi >> 8) & 0xf;
-                objProgRef.Value = (decimal)(pi & 0xff);
+                objProgRef.Value = pi & 0xff;
 
                 textBoxPI.BackColor = SystemColors.Window;
             }
