@@ -697,7 +697,7 @@ namespace RdsManager
 					arr[i].Insert(0, 0x41); //A 0x41
 					arr[i].Insert(0, 0x4F); //O 0x4F
 					arr[i].Insert(0, (byte)(arr[i].Count & 0xFF));
-					arr[i].Insert(0, 0x2D); //-
+					arr[i].Insert(0, (byte)UECP.MEC.MSC);
 				}
 			}
 			else
@@ -707,7 +707,7 @@ namespace RdsManager
 					arr = new List<byte>[1];
 					arr[0] = new List<byte>();
 					{
-						arr[0].Add(0x2D);
+						arr[0].Add((byte)UECP.MEC.MSC);
 						arr[0].Add(0x07);
 						arr[0].Add(0x4F);
 						arr[0].Add(0x41);

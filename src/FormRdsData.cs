@@ -261,7 +261,7 @@ namespace RdsManager
                 endcMSG = new List<byte>[2];
                 endcMSG[1] = new List<byte>();
                 // Extended Country Code (ECC - Group 1A)
-                endcMSG[1].Add(0x1A); //Identificator
+                endcMSG[1].Add((byte)UECP.MEC.SLC); //Identificator
                 endcMSG[1].Add(01); // Length
                 endcMSG[1].Add(0x00); // Address
                 // ECC value
@@ -272,7 +272,7 @@ namespace RdsManager
 
             endcMSG[0] = new List<byte>();
             // Programme Identification (PI - Group 1B)
-            endcMSG[0].Add(0x01); //Identificator
+            endcMSG[0].Add((byte)UECP.MEC.PI); //Identificator
             endcMSG[0].Add(01); // Length
             endcMSG[0].Add(0x00); // Address
             // PI value
@@ -290,7 +290,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Programme service name (PS - Group 0A/0B)
-            list.Add(0x02); //Identificator
+            list.Add((byte)UECP.MEC.PS); //Identificator
             list.Add(0x01); // Length
             list.Add(0x00); // Address
             bool blank = false;
@@ -314,7 +314,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Programme-item number (PIN - Group 3A)
-            list.Add(0x06); //Identificator
+            list.Add((byte)UECP.MEC.PIN); //Identificator
             list.Add(0x01); // Length
             list.Add(0x00); // Address
             // PIN value
@@ -330,7 +330,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Decoder Identification (DI - Group 0A/0B)
-            list.Add(0x04); //Identificator
+            list.Add((byte)UECP.MEC.DI); //Identificator
             list.Add(0x01); // Length
             list.Add(0x00); // Address
             // DI value
@@ -349,7 +349,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Traffic Announcement and Traffic Programme (TA, TP - Group 0A/0B)
-            list.Add(0x03); //Identificator
+            list.Add((byte)UECP.MEC.TA_TP); //Identificator
             list.Add(0x01); // Length
             list.Add(0x00); // Address
             // TA and TP value
@@ -366,7 +366,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Music-Speech switch (Group 3A)
-            list.Add(0x05);         //Identificator
+            list.Add((byte)UECP.MEC.MS);         //Identificator
             list.Add(0x01);         // Length
             list.Add(0x00);         // Address
             // MS value
@@ -380,7 +380,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Programme Type (PTY - Group 10A/4A)
-            list.Add(0x07); //Identificator
+            list.Add((byte)UECP.MEC.PTY); //Identificator
             list.Add(0x01); // Length
             list.Add(0x00); // Address
             list.Add((byte)(objPTY.SelectedIndex & 0x1F)); // PTY value
@@ -393,7 +393,7 @@ namespace RdsManager
         {
             List<byte> list = new List<byte>();
             // Programme Type Name (PTYN - Group 10B)
-            list.Add(0x3E); //Identificator
+            list.Add((byte)UECP.MEC.PTYN); //Identificator
             list.Add(0x01); // Length
             list.Add(0x00); // Address
             bool blank = false; // Fill up
@@ -420,7 +420,7 @@ namespace RdsManager
                 rtcMSG = new List<byte>[1];
                 rtcMSG[0] = new List<byte>();
                 // Clock-time on/off (Group 4A)
-                rtcMSG[0].Add(0x19); //Identificator
+                rtcMSG[0].Add((byte)UECP.MEC.CT_ON_OFF); //Identificator
                 rtcMSG[0].Add(0x00); // Off
             }
             else
@@ -428,7 +428,7 @@ namespace RdsManager
                 rtcMSG = new List<byte>[2];
                 rtcMSG[0] = new List<byte>();
                 // Clock-time and date
-                rtcMSG[0].Add(0x0D);    //Identificator
+                rtcMSG[0].Add((byte)UECP.MEC.RTC);    //Identificator
                 if (objSysRTC.Checked)  // From System CT
                     rtcMSG[0].AddRange(UECP.GetDateTimeBytes());
                 else
@@ -440,7 +440,7 @@ namespace RdsManager
                 }
                 rtcMSG[1] = new List<byte>();
                 // Clock-time on/off (Group 4A)
-                rtcMSG[1].Add(0x19); //Identificator
+                rtcMSG[1].Add((byte)UECP.MEC.CT_ON_OFF); //Identificator
                 rtcMSG[1].Add(0x01); // On
             }
             return rtcMSG;
@@ -450,7 +450,7 @@ namespace RdsManager
         List<byte>[] RDS_PHASE_Bytes()
         {
             List<byte> list = new List<byte>();
-            list.Add(0x22);  //Identificator
+            list.Add((byte)UECP.MEC.RDS_PHASE);  //Identificator
             list.Add((byte)((trackBarPhase.Value >> 8) & 0xF));
             list.Add((byte)(trackBarPhase.Value & 0xFF));
 
@@ -461,7 +461,7 @@ namespace RdsManager
         List<byte>[] RDS_LEVEL_Bytes()
         {
             List<byte> list = new List<byte>();
-            list.Add(0x0E);  //Identificator
+            list.Add((byte)UECP.MEC.RDS_LEVEL);  //Identificator
             list.Add((byte)((trackBarLevel.Value >> 8) & 0x1F));
             list.Add((byte)(trackBarLevel.Value & 0xFF));
 
@@ -472,7 +472,7 @@ namespace RdsManager
         List<byte>[] RDS_ON_OFF_Bytes()
         {
             List<byte> list = new List<byte>();
-            list.Add(0x1E);  //Identificator
+            list.Add((byte)UECP.MEC.RDS_ON_OFF);  //Identificator
             list.Add((byte)(objRdsEnable.Checked ? 1 : 0));
 
             return new List<byte>[] { list };
@@ -492,7 +492,7 @@ namespace RdsManager
             arLen = 0;
             endcMSG[arLen] = new List<byte>();
             // points to the UECP Site Address (Low-Speed Group 3A)
-            endcMSG[arLen].Add(0x23);   //Identificator
+            endcMSG[arLen].Add((byte)UECP.MEC.SA);   //Identificator
             endcMSG[arLen].Add(0x02);   // Length
             endcMSG[arLen].Add(0x00);   // Address
             endcMSG[arLen].Add(0x00);   // Value
@@ -500,7 +500,7 @@ namespace RdsManager
             arLen++;
             endcMSG[arLen] = new List<byte>();
             // points to the UECP Encoder Address (High-Speed Group 9A)
-            endcMSG[arLen].Add(0x27);   //Identificator
+            endcMSG[arLen].Add((byte)UECP.MEC.EA);   //Identificator
             endcMSG[arLen].Add(0x02);   // Length
             endcMSG[arLen].Add(0x00);   // Address
 
@@ -509,7 +509,7 @@ namespace RdsManager
                 arLen++;
                 endcMSG[arLen] = new List<byte>();
                 // UECP Site Address (Low-Speed Group 3A)
-                endcMSG[arLen].Add(0x23);   //Identificator
+                endcMSG[arLen].Add((byte)UECP.MEC.SA);   //Identificator
                 endcMSG[arLen].Add(0x01);   // Length
                 endcMSG[arLen].Add((byte)(((int)objSite.Value >> 8) & 0x03));
                 endcMSG[arLen].Add((byte)((int)objSite.Value & 0xFF));
@@ -520,7 +520,7 @@ namespace RdsManager
                 arLen++;
                 endcMSG[arLen] = new List<byte>();
                 // UECP Encoder Address (High-Speed Group 9A)
-                endcMSG[arLen].Add(0x27);   //Identificator
+                endcMSG[arLen].Add((byte)UECP.MEC.EA);   //Identificator
                 endcMSG[arLen].Add(0x01);   // Length
                 endcMSG[arLen].Add((byte)((int)objEncoder.Value & 0x3F));
             }
@@ -556,7 +556,7 @@ namespace RdsManager
                     rtMSG[x].Insert(0, (byte)(rtMSG[x].Count & 0xFF)); // length
                     rtMSG[x].Insert(0, 0x00); // address
                     rtMSG[x].Insert(0, 0x01); // address
-                    rtMSG[x].Insert(0, 0x0A); //Identificator
+                    rtMSG[x].Insert(0, (byte)UECP.MEC.RT); //Identificator
                 }
             }
             else //if no RT
@@ -564,7 +564,7 @@ namespace RdsManager
                 rtMSG = new List<byte>[1];
                 // Radiotext (RT - Group 2 A/B) without text
                 rtMSG[0] = new List<byte>();
-                rtMSG[0].Add(0x0A); //Identificator
+                rtMSG[0].Add((byte)UECP.MEC.RT); //Identificator
                 rtMSG[0].Add(0x01); // Length
                 rtMSG[0].Add(0x00); // Address
                 rtMSG[0].Add(0x01); // Protocol
@@ -595,14 +595,14 @@ namespace RdsManager
                 list.Insert(0, (byte)(list.Count & 0xFF)); // length
                 list.Insert(0, 0x00); // address
                 list.Insert(0, 0x01); // address
-                list.Insert(0, 0x13); //Identificator
+                list.Insert(0, (byte)UECP.MEC.AF); //Identificator
 
                 afMSG = new List<byte>[] { list };
             }
             else //if no AF
             {
                 // Alternative Frequencies (AF - Group 14B)
-                list.Add(0x13); //Identificator
+                list.Add((byte)UECP.MEC.AF); //Identificator
                 list.Add(0x01); // Length
                 list.Add(0x00); // Address
                 list.Add(0x03); // AF
@@ -622,7 +622,7 @@ namespace RdsManager
             List<byte> list = new List<byte>();
 
             // Group sequence
-            list.Add(0x16); //Identificator
+            list.Add((byte)UECP.MEC.GS); //Identificator
             list.Add(0x01); // Length
 
             if (groups != null)
@@ -649,7 +649,7 @@ namespace RdsManager
                 list.AddRange(ipAddr.GetAddressBytes());
                 list.AddRange(BitConverter.GetBytes((UInt16)numericUpDownRdsUdpPort.Value));
                 list.Insert(0, (byte)list.Count);
-                list.Insert(0, 0x2D);
+                list.Insert(0, (byte)UECP.MEC.MSC);
                 return new List<byte>[] { list };
             }
             else
