@@ -30,12 +30,13 @@ namespace RdsManager
                 if (!System.IO.Directory.Exists(path))
                     System.IO.Directory.CreateDirectory(path);
 
-                System.IO.FileStream fileStr = System.IO.File.Open(path + FILE_NAME, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                using (System.IO.FileStream fileStr = System.IO.File.Open(path + FILE_NAME, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                {
+                    XS.Serialize(fileStr, this);
 
-                XS.Serialize(fileStr, this);
-
-                fileStr.Flush();
-                fileStr.Close();
+                    fileStr.Flush();
+                    fileStr.Close();
+                }
             }
             catch (Exception ex)
             {

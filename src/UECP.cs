@@ -403,7 +403,7 @@ namespace RdsManager
                     }
                 }
                 else
-                    str += String.Format("TA/TP, TA - {0:D}, TP - {1:D}", bytes[2] & 0x01, bytes[2] & 0x02);
+                    str += String.Format("TA/TP, TA - {0:D}, TP - {1:D}", bytes[2] & 0x01, (bytes[2] & 0x02) >> 1);
             }
             catch
             {
@@ -1326,7 +1326,7 @@ namespace RdsManager
         }
         public override string ToString()
         {
-            return sp.PortName;
+            return sp != null ? sp.PortName : remoteEndpoint.ToString();
         }
         #region udp-callback
         private void ReceiveCallback(IAsyncResult ar)
@@ -1362,7 +1362,9 @@ namespace RdsManager
                     {
                         if (qDataToSend.Count > 0)
                         {
-                            byte[] buffer = qDataToSend.Dequeue();
+                            byte[] buffer;
+                            lock (qDataToSend)
+                                buffer = qDataToSend.Dequeue();
                             sp.Write(buffer, 0, buffer.Length);
                             rec++;
                             Status = rec + " - message sent";
@@ -1372,7 +1374,8 @@ namespace RdsManager
                     }
                     else
                     {
-                        qDataToSend.Clear();
+                        lock (qDataToSend)
+                            qDataToSend.Clear();
                         OnDataTransfer(sp.PortName + " closed.");
                     }
 
@@ -1469,7 +1472,8 @@ namespace RdsManager
                 if (sp != null)
                 {
                     Stuff(data);
-                    qDataToSend.Enqueue(data.ToArray());
+                    lock (qDataToSend)
+                        qDataToSend.Enqueue(data.ToArray());
                 }
                 else
                 {
@@ -1728,6 +1732,8 @@ namespace RdsManager
                 else
                     text = "UECP error! " + BytesToHexString(message.ToArray());
             }
+            if (message.Count < 7) // addr, sqc, len, cmd and crc
+                return "UECP error! " + BytesToHexString(message.ToArray());
             message.RemoveRange(message.Count - 2, 2);//del crc
             text += BytesToHexString(message.ToArray()) + "\r\n";
 
